@@ -180,7 +180,7 @@ namespace Eco.Mods.TechTree
 			
 			// The crafting-list name reads "Large Stone Arch" while the item is called "Double
 			// Stone Arch".
-			this.Initialize(Localizer.DoStr("Arch - Large Stone Arch"), typeof(LargeStoneArchRecipe));
+			this.Initialize(Localizer.DoStr("Arch - Large Stone Arch"), typeof(DoubleStoneArchRecipe));
 			
             // Registers the recipe with the masonry table, the same station the arch doors use.
             CraftingComponent.AddRecipe(typeof(MasonryTableObject), this);
