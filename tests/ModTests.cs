@@ -3,7 +3,6 @@ namespace EcoModsTechTree.Tests
     using System;
     using System.Collections.Generic;
     using System.Reflection;
-    using System.Runtime.CompilerServices;
     using Eco.Gameplay.Components;
     using Eco.Gameplay.Components.Auth;
     using Eco.Gameplay.Items;
@@ -24,17 +23,7 @@ namespace EcoModsTechTree.Tests
 
         static ModTests()
         {
-            foreach (Type type in Mod.GetTypes())
-            {
-                if (typeof(WorldObject).IsAssignableFrom(type))
-                {
-                    RuntimeHelpers.RunClassConstructor(type.TypeHandle);
-                }
-                else if (typeof(Recipe).IsAssignableFrom(type))
-                {
-                    Activator.CreateInstance(type);
-                }
-            }
+            Example.Program.Load(Mod);
         }
 
         [Fact]
@@ -103,9 +92,9 @@ namespace EcoModsTechTree.Tests
 
             foreach (KeyValuePair<Type, Item> door in doors)
             {
+                List<BlockOccupancy> cells = WorldObject.Occupancies[door.Key];
                 WorldObject placed = (WorldObject)Activator.CreateInstance(door.Key);
                 Type itemType = door.Value.GetType();
-                List<BlockOccupancy> cells = WorldObject.Occupancies[door.Key];
                 Assert.Equal(offsets.Count, cells.Count);
                 for (int i = 0; i < cells.Count; i++)
                 {
@@ -126,6 +115,7 @@ namespace EcoModsTechTree.Tests
         [Fact]
         public void DoubleStoneArchLeavesItsOpeningFree()
         {
+            List<BlockOccupancy> cells = WorldObject.Occupancies[typeof(DoubleStoneArchObject)];
             DoubleStoneArchObject arch = new DoubleStoneArchObject();
             HashSet<Vector3i> expected = new HashSet<Vector3i>();
             for (int z = 0; z <= 7; z++)
@@ -140,7 +130,7 @@ namespace EcoModsTechTree.Tests
             }
 
             HashSet<Vector3i> taken = new HashSet<Vector3i>();
-            foreach (BlockOccupancy cell in WorldObject.Occupancies[typeof(DoubleStoneArchObject)])
+            foreach (BlockOccupancy cell in cells)
             {
                 BuildingWorldObjectBlock block = (BuildingWorldObjectBlock)Activator.CreateInstance(cell.BlockType, arch);
                 Assert.IsType<DoubleStoneArchObjectBlock>(block);
