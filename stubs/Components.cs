@@ -20,17 +20,14 @@ namespace Eco.Gameplay.Components
 
         public static void AddRecipe(Type tableType, Recipe recipe)
         {
-            lock (recipes)
+            List<Recipe> list;
+            if (!recipes.TryGetValue(tableType, out list))
             {
-                List<Recipe> list;
-                if (!recipes.TryGetValue(tableType, out list))
-                {
-                    list = new List<Recipe>();
-                    recipes[tableType] = list;
-                }
-
-                list.Add(recipe);
+                list = new List<Recipe>();
+                recipes[tableType] = list;
             }
+
+            list.Add(recipe);
         }
     }
 

@@ -23,17 +23,14 @@ namespace Eco.Gameplay.Items
         /// </summary>
         public static T Get<T>() where T : Item, new()
         {
-            lock (items)
+            Item item;
+            if (!items.TryGetValue(typeof(T), out item))
             {
-                Item item;
-                if (!items.TryGetValue(typeof(T), out item))
-                {
-                    item = new T();
-                    items[typeof(T)] = item;
-                }
-
-                return (T)item;
+                item = new T();
+                items[typeof(T)] = item;
             }
+
+            return (T)item;
         }
     }
 

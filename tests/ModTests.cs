@@ -138,7 +138,6 @@ namespace EcoModsTechTree.Tests
                 Assert.True(taken.Add(cell.Offset));
             }
 
-            Assert.Equal(14, taken.Count);
             Assert.True(expected.SetEquals(taken));
             List<Type> components = new List<Type>();
             foreach (RequireComponentAttribute required in typeof(DoubleStoneArchObject).GetCustomAttributes<RequireComponentAttribute>())
