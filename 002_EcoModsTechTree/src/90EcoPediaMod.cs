@@ -19,16 +19,12 @@ using Eco.Gameplay.Pipes.LiquidComponents;
 using Eco.Gameplay.Pipes.Gases;
 using Eco.Gameplay.Components;
 using Eco.Gameplay.Components.Storage;
-using Eco.Gameplay.Pipes.LiquidComponents;
 using Eco.Gameplay.Systems.Tooltip;
 using Eco.Gameplay.Interactions;
 using Eco.Gameplay.Blocks;
-using Eco.Gameplay.Items;
 using Eco.Gameplay.Occupancy;
 using Eco.Simulation.Types;
 using Eco.Shared.Utils;
-using Eco.Gameplay.Disasters; 
-using Eco.World.Blocks;       
 
 namespace Eco.Mods.TechTree
 {
@@ -42,14 +38,12 @@ namespace Eco.Mods.TechTree
     using Eco.Gameplay.Blocks;
     using Eco.Gameplay.Property;
     using Eco.Gameplay.Housing;
-    using Eco.Gameplay.Items;
     using Eco.Gameplay.Occupancy;
     using Eco.Gameplay.Players;
     using Eco.Gameplay.Stats;
     using Eco.Gameplay.Disasters;
     using Eco.Gameplay.Systems.TextLinks;
     using Eco.Simulation.Types;
-    using Eco.Gameplay.Players;
     using Eco.World.Blocks;
     using Eco.Gameplay.Components;
     using Eco.Gameplay.Components.Auth;
@@ -60,20 +54,13 @@ namespace Eco.Mods.TechTree
     using Eco.Gameplay.Pipes.Gases;
     using Eco.Gameplay.Pipes.LiquidComponents;
     using Eco.Gameplay.Systems.Messaging.Chat.Channels;
-    using Eco.World.Blocks;
-    using Eco.World.Blocks;
     using Eco.Game.Settlements;
     using Eco.Shared.Services;
     using Eco.Shared.View;
     using Eco.World;
-    using Eco.Shared.Math;
-    using Eco.Gameplay.Systems.TextLinks;
-    using Eco.World;
-    using Eco.World.Blocks;
     using Eco.EM.Components;
     using Eco.EM.Framework.Resolvers;
     using Eco.EM.Framework.Utilities;
-    using Eco.Gameplay.Items;
     using Eco.Gameplay.Minimap;
 
     /// <summary>
